@@ -19,6 +19,7 @@ namespace ParametersToStub
         private System.Windows.Forms.Label lblGeneratedStub;
         private System.Windows.Forms.Label lblErrorMessage;
         private System.Windows.Forms.ToolTip tipForParameters;
+        private System.Windows.Forms.Button btnConvert;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -44,6 +45,7 @@ namespace ParametersToStub
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StubGenerator));
             this.pnlMain = new System.Windows.Forms.Panel();
+            this.btnConvert = new System.Windows.Forms.Button();
             this.lblErrorMessage = new System.Windows.Forms.Label();
             this.lblGeneratedStub = new System.Windows.Forms.Label();
             this.lblParameters = new System.Windows.Forms.Label();
@@ -60,6 +62,7 @@ namespace ParametersToStub
             // 
             // pnlMain
             // 
+            this.pnlMain.Controls.Add(this.btnConvert);
             this.pnlMain.Controls.Add(this.lblErrorMessage);
             this.pnlMain.Controls.Add(this.lblGeneratedStub);
             this.pnlMain.Controls.Add(this.lblParameters);
@@ -74,6 +77,16 @@ namespace ParametersToStub
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new System.Drawing.Size(775, 474);
             this.pnlMain.TabIndex = 0;
+            // 
+            // btnConvert
+            // 
+            this.btnConvert.Location = new System.Drawing.Point(657, 415);
+            this.btnConvert.Name = "btnConvert";
+            this.btnConvert.Size = new System.Drawing.Size(75, 23);
+            this.btnConvert.TabIndex = 13;
+            this.btnConvert.Text = "Convert";
+            this.btnConvert.UseVisualStyleBackColor = true;
+            this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
             // 
             // lblErrorMessage
             // 

@@ -94,6 +94,21 @@ namespace ParametersToStub.Tests
         }
 
         [Fact]
+        public void ConvertWritesValuesAsTheyStandAndSkipsSessionSpTime()
+        {
+            string parameters = Lines(
+                @"{""Name"":""@Id"",""Value"":5}",
+                @"{""Name"":""Title"",""Value"":""abc""}",
+                @"{""Name"":""SessionSpTime"",""Value"":""12""}");
+            using (var form = Open("dbo.GetThings", parameters))
+            {
+                Click(form, "btnConvert");
+
+                Assert.Equal(Lines("exec dbo.GetThings", "@Id=5", @",@Title=""abc""", ""), Find<TextBox>(form, "txtStub").Text);
+            }
+        }
+
+        [Fact]
         public void CopyResultCopiesTheStubOrSaysThereIsNothing()
         {
             using (var form = Open("dbo.GetThings", @"{""Name"":""@Id"",""Value"":5}"))
