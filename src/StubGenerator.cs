@@ -56,7 +56,7 @@ namespace ParametersToStub
         {
             try
             {
-                if (string.IsNullOrEmpty(txtSPName.Text.ToString().Trim()) && string.IsNullOrEmpty(txtParameters.Text.ToString().Trim()))
+                if (string.IsNullOrEmpty(txtSPName.Text.Trim()) && string.IsNullOrEmpty(txtParameters.Text.Trim()))
                 {
                     lblErrorMessage.ForeColor = System.Drawing.Color.DarkOliveGreen;
                     lblErrorMessage.Text = "Please Enter Value.";
@@ -78,7 +78,7 @@ namespace ParametersToStub
                 string tabletypeXXX = "xxxxx";
                 bool isFound = false;
 
-                var arrParams = (txtParameters.Text.Trim()).ToString();
+                var arrParams = txtParameters.Text.Trim();
                 arrParams = arrParams.Replace("}{", "}" + Environment.NewLine + "{");
                 arrParams = arrParams.Replace(Environment.NewLine, ",");
                 arrParams = "[" + arrParams + "]";
@@ -110,7 +110,7 @@ namespace ParametersToStub
                                 }
                                 else if (child["Value"].Type.ToString() == "Boolean")
                                 {
-                                    result += string.IsNullOrEmpty(child["Value"].ToString()) ? "NULL" : Convert.ToBoolean(child["Value"].ToString()) ? 1.ToString() : 0.ToString();
+                                    result += string.IsNullOrEmpty(child["Value"].ToString()) ? "NULL" : Convert.ToBoolean(child["Value"].ToString()) ? "1" : "0";
                                 }
                                 else
                                 {
@@ -153,7 +153,7 @@ namespace ParametersToStub
                                             }
                                             else if (recordChild.Type.ToString() == "Boolean")
                                             {
-                                                resultValues += (string.IsNullOrEmpty(recordChild.ToString())) ? "NULL" : Convert.ToBoolean(recordChild.ToString()) ? 1.ToString() : 0.ToString();
+                                                resultValues += (string.IsNullOrEmpty(recordChild.ToString())) ? "NULL" : Convert.ToBoolean(recordChild.ToString()) ? "1" : "0";
                                             }
                                             else
                                             {
