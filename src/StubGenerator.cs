@@ -25,19 +25,17 @@ namespace ParametersToStub
             {
                 if (!string.IsNullOrEmpty(p))
                 {
-                    string item = string.Empty;
                     var temp = p.Replace(@"""Name"":""", string.Empty);
                     if (temp[0] != '@')
                     {
                         temp = "@" + temp;
                     }
-                    item = temp.Replace(@""",""Value"":", "=");
+                    string item = temp.Replace(@""",""Value"":", "=");
                     if (!item.StartsWith("@SessionItems") && !item.StartsWith("@SessionSpTime"))
                         paramitems.Add(item);                        
                 }
             }
-            string result = string.Empty;
-            result = "exec " + txtSPName.Text;
+            string result = "exec " + txtSPName.Text;
             result += Environment.NewLine;
             foreach (string s in paramitems)
             {
