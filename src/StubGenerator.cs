@@ -73,16 +73,16 @@ namespace ParametersToStub
                 string declare = "declare";
                 string tabletypeIn = "insert into";
                 string tabletypeValues = "values";
-                string tabletypeXXX = "xxxxx";
+                string tabletypePlaceholder = "xxxxx";
                 bool isFound = false;
 
-                var arrParams = txtParameters.Text.Trim();
-                arrParams = arrParams.Replace("}{", "}" + Environment.NewLine + "{");
-                arrParams = arrParams.Replace(Environment.NewLine, ",");
-                arrParams = "[" + arrParams + "]";
-                arrParams = "{'results':" + arrParams + "}";
+                var jsonParams = txtParameters.Text.Trim();
+                jsonParams = jsonParams.Replace("}{", "}" + Environment.NewLine + "{");
+                jsonParams = jsonParams.Replace(Environment.NewLine, ",");
+                jsonParams = "[" + jsonParams + "]";
+                jsonParams = "{'results':" + jsonParams + "}";
                 
-                var jsonObj = JObject.Parse(arrParams);
+                var jsonObj = JObject.Parse(jsonParams);
                 var children = jsonObj["results"].Children().ToList();
                 int recordSets = 1;
 
@@ -130,7 +130,7 @@ namespace ParametersToStub
                             intoResult += Environment.NewLine;
                             intoResult += ",";
 
-                            tableResult += declare + " " + "@p" + recordSets + " " + tabletypeXXX + recordSets;
+                            tableResult += declare + " " + "@p" + recordSets + " " + tabletypePlaceholder + recordSets;
                             tableResult += Environment.NewLine;
 
                             string resultValues = string.Empty;
